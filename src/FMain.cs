@@ -70,8 +70,7 @@ namespace TR1LastSecretFixer
             // Set initial language.
             int h = System.Threading.Thread.CurrentThread.CurrentCulture.Name.IndexOf("-");
             if (h >= 0)
-                AppLanguage.ActualLanguage = System.Threading.Thread.CurrentThread.CurrentCulture.Name.Substring(0,
-                    System.Threading.Thread.CurrentThread.CurrentCulture.Name.Length - h - 1);
+                AppLanguage.ActualLanguage = System.Threading.Thread.CurrentThread.CurrentCulture.Name.Substring(0, h);
             AppLanguage.ActualLanguage = AppLanguage.ActualLanguage.ToLower();
 
             // Update language.
