@@ -132,7 +132,7 @@ namespace TR1LastSecretFixer
                     LevelTypesStrings[9] = "TR1 SS PAL (Anglais)";
                     LevelTypesStrings[10] = "TR1 SS NTSC-U/NTSC-J (Anglais ou Japonais)";
                     ErrorStrings[0] = "Erreur";
-                    ErrorStrings[1] = "Le fichier Lisez-Moi est manquant\n(readme\\readme_fr.pfd)";
+                    ErrorStrings[1] = "Le fichier Lisez-Moi est manquant\n(readme\\readme_fr.pdf)";
                     AboutStrings[0] = "A propos";
                     AboutStrings[1] = "TR1 Last Secret Fixer.";
                     AboutStrings[2] = "Créé par: Sample Author.";
@@ -194,7 +194,7 @@ namespace TR1LastSecretFixer
                     LevelTypesStrings[9] = "TR1 SS PAL (Inglese)";
                     LevelTypesStrings[10] = "TR1 SS NTSC-U/NTSC-J (Inglese o Giapponese)";
                     ErrorStrings[0] = "Errore";
-                    ErrorStrings[1] = "Il file Leggimi non esiste\n(readme\\readme_it.pfd)";
+                    ErrorStrings[1] = "Il file Leggimi non esiste\n(readme\\readme_it.pdf)";
                     AboutStrings[0] = "Informazioni";
                     AboutStrings[1] = "TR1 Last Secret Fixer.";
                     AboutStrings[2] = "Creato da: Sample Author.";
@@ -256,7 +256,7 @@ namespace TR1LastSecretFixer
                     LevelTypesStrings[9] = "TR1 SS PAL (Inglés)";
                     LevelTypesStrings[10] = "TR1 SS NTSC-U/NTSC-J (Inglés o Japonés)";
                     ErrorStrings[0] = "Error";
-                    ErrorStrings[1] = "Falta el archivo Léeme\n(readme\\readme_es.pfd)";
+                    ErrorStrings[1] = "Falta el archivo Léeme\n(readme\\readme_es.pdf)";
                     AboutStrings[0] = "Acerca de...";
                     AboutStrings[1] = "TR1 Last Secret Fixer.";
                     AboutStrings[2] = "Creado por: Sample Author.";
@@ -387,7 +387,7 @@ namespace TR1LastSecretFixer
                     LevelTypesStrings[9] = "TR1 SS PAL (English)";
                     LevelTypesStrings[10] = "TR1 SS NTSC-U/NTSC-J (English or Japanese)";
                     ErrorStrings[0] = "Error";
-                    ErrorStrings[1] = "The file Readme is missing\n(readme\\readme_en.pfd)";
+                    ErrorStrings[1] = "The file Readme is missing\n(readme\\readme_en.pdf)";
                     AboutStrings[0] = "About";
                     AboutStrings[1] = "TR1 Last Secret Fixer.";
                     AboutStrings[2] = "Create by: Sample Author.";

@@ -245,6 +245,16 @@ namespace TR1LastSecretFixer.Tests
         }
 
         [Fact]
+        public void HelpReadme_EveryMenuLanguageHasItsDocument()
+        {
+            FMain form = Start("en-GB");
+            foreach (ToolStripItem item in form.tsmiFileLanguages.DropDownItems)
+                Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "readme",
+                    "readme_" + item.Tag + ".pdf")), (string)item.Tag);
+            form.Close();
+        }
+
+        [Fact]
         public void HelpAbout_ShowsAboutLinesAndVersion()
         {
             FMain form = Start("en-GB");
