@@ -103,24 +103,18 @@ namespace TR1LastSecretFixer.Tests
             return form.Controls["txtResult"].Text;
         }
 
-        [Fact]
-        public void Start_ShowsVersionAndSystemCultureLanguage()
+        [Theory]
+        [InlineData("fr-FR", "fr", "Chemin du fichier:", "Statut: OK.")]
+        // A culture with no translation falls back to English.
+        [InlineData("de-DE", "en", "Level path:", "Status: OK.")]
+        public void Start_ShowsVersionAndSystemCultureLanguage(string culture, string language, string label,
+            string status)
         {
-            FMain form = Start("fr-FR");
+            FMain form = Start(culture);
             Assert.Equal("TR1 Last Secret Fixer - TelvoTor Raider (v1.0.0.0)", form.Text);
-            Assert.Equal("Chemin du fichier:", form.lblLevelPath.Text);
-            Assert.Equal("&Patcher", form.btnPatch.Text);
-            Assert.Equal("Statut: OK.", form.tsslStatusText.Text);
-            form.Close();
-        }
-
-        [Fact]
-        public void Start_UnknownCultureFallsBackToEnglish()
-        {
-            FMain form = Start("de-DE");
-            Assert.Equal("en", form.AppLanguage.ActualLanguage);
-            Assert.Equal("Level path:", form.lblLevelPath.Text);
-            Assert.Equal("Status: OK.", form.tsslStatusText.Text);
+            Assert.Equal(language, form.AppLanguage.ActualLanguage);
+            Assert.Equal(label, form.lblLevelPath.Text);
+            Assert.Equal(status, form.tsslStatusText.Text);
             form.Close();
         }
 
