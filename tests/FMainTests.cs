@@ -190,17 +190,18 @@ namespace TR1LastSecretFixer.Tests
         }
 
         [Theory]
+        // No row writes a backup: either the check stops the run first or the box is unticked.
         // Bytes that match neither pattern.
         [InlineData("wrong.phd", 3532024, 1014758, new byte[] { 1, 2, 3, 4, 5, 6 }, true,
-            new byte[] { 1, 2, 3, 4, 5, 6 }, "The level data is wrong.", "Status: Error.", false)]
+            new byte[] { 1, 2, 3, 4, 5, 6 }, "The level data is wrong.", "Status: Error.")]
         // Saturn byte order, with the backup unticked.
         [InlineData("level.sat", 418152, 392530, new byte[] { 0x80, 0x04, 0x3E, 0x00, 0xA8, 0x00 }, false,
-            new byte[] { 0x80, 0x04, 0x3E, 0x00, 0xA8, 0x02 }, "File saving OK.", "Status: OK.", false)]
+            new byte[] { 0x80, 0x04, 0x3E, 0x00, 0xA8, 0x02 }, "File saving OK.", "Status: OK.")]
         // The PC byte order is wrong data in a Saturn level.
         [InlineData("pc.sat", 418170, 392548, new byte[] { 0x04, 0x80, 0x00, 0x3E, 0x00, 0xA8 }, true,
-            new byte[] { 0x04, 0x80, 0x00, 0x3E, 0x00, 0xA8 }, "The level data is wrong.", "Status: Error.", false)]
+            new byte[] { 0x04, 0x80, 0x00, 0x3E, 0x00, 0xA8 }, "The level data is wrong.", "Status: Error.")]
         public void Patch_ChecksPatternForEdition(string name, long size, long offset, byte[] bytes, bool backup,
-            byte[] after, string last, string status, bool backupWritten)
+            byte[] after, string last, string status)
         {
             FMain form = Start("en-GB");
             string path = Level(name, size, offset, bytes);
@@ -210,7 +211,7 @@ namespace TR1LastSecretFixer.Tests
             Assert.EndsWith(last, Result(form));
             Assert.Equal(status, form.tsslStatusText.Text);
             Assert.Equal(after, BytesAt(path, offset));
-            Assert.Equal(backupWritten, File.Exists(Path.ChangeExtension(path, ".bak")));
+            Assert.False(File.Exists(Path.ChangeExtension(path, ".bak")));
             form.Close();
         }
 
