@@ -214,9 +214,10 @@ namespace TR1LastSecretFixer
                         txtResult.Text += AppLanguage.ResultStrings[12] + Environment.NewLine;
                     else
                     {
-                    // We failed to create the backup.
-                        txtResult.Text += AppLanguage.ResultStrings[13] + Environment.NewLine;
+                    // We failed to create the backup, so we don't touch the level.
+                        txtResult.Text += AppLanguage.ResultStrings[13];
                         StatusID = 1;
+                        KEEPGOING = false;
                     }
                 }
         
@@ -435,9 +436,10 @@ namespace TR1LastSecretFixer
         // 0: Success, 2: Error.
             try
             {
-                // The backup sits next to the level, with a lowercased path and a ".bak"
+                // The backup sits next to the level, with a lowercased name and a ".bak"
                 // extension. An existing backup of that name is overwritten.
-                BackupFileInfo = new FileInfo(Path.ChangeExtension(LevelFileInfo.FullName.ToLower(), ".bak"));
+                BackupFileInfo = new FileInfo(Path.Combine(LevelFileInfo.DirectoryName,
+                    Path.ChangeExtension(LevelFileInfo.Name.ToLower(), ".bak")));
                 File.WriteAllBytes(BackupFileInfo.FullName, LevelFileData);
             }
             catch

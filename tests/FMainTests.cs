@@ -11,8 +11,8 @@ namespace TR1LastSecretFixer.Tests
 {
     public class FMainTests : IDisposable
     {
-        // CreateBackup lowercases the whole path, so the levels live under a lowercase folder.
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "tr1lsf-" + Guid.NewGuid().ToString("n"));
+        // Capitals in the folder: only the backup's file name is lowercased.
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "TR1LSF-" + Guid.NewGuid().ToString("n"));
         private static readonly byte[] Original = { 0x04, 0x80, 0x00, 0x3E, 0x00, 0xA8 };
         private static readonly byte[] Patched = { 0x04, 0x80, 0x00, 0x3E, 0x02, 0xA8 };
 
@@ -186,6 +186,21 @@ namespace TR1LastSecretFixer.Tests
             form.btnPatch.PerformClick();
             Assert.EndsWith("This file is patched.", Result(form));
             Assert.Equal("Status: OK.", form.tsslStatusText.Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void Patch_LeavesLevelUntouchedWhenBackupFails()
+        {
+            FMain form = Start("en-GB");
+            string path = Level("level10c.phd", 3532024, 1014758, Original);
+            // A folder in the backup's place makes writing it fail.
+            Directory.CreateDirectory(Path.Combine(dir, "level10c.bak"));
+            Open(form.btnOpen.PerformClick, path);
+            form.btnPatch.PerformClick();
+            Assert.EndsWith("Backup creating failure.", Result(form));
+            Assert.Equal(Original, BytesAt(path, 1014758));
+            Assert.Equal("Status: Error.", form.tsslStatusText.Text);
             form.Close();
         }
 
