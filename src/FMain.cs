@@ -1,5 +1,4 @@
 using System;
-using System.Windows;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
@@ -134,7 +133,7 @@ namespace TR1LastSecretFixer
                 LevelFileInfo = new FileInfo(ofdOpenFile.FileName);
                 // A new FileInfo is taken on every open, so size and read-only state come from the
                 // file as it is now.
-                txtLevelPath.Text = LevelFileInfo.FullName.ToString();
+                txtLevelPath.Text = LevelFileInfo.FullName;
                 // Update level info.
                 DoFirstDiagnostic();
             }
