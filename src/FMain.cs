@@ -97,7 +97,7 @@ namespace TR1LastSecretFixer
                 // Opens a per-language PDF relative to the working directory, such as
                 // readme_en.pdf for "en". If the file or a viewer is missing, the error box is
                 // shown.
-                Process.Start("readme\\\\readme_" + AppLanguage.ActualLanguage + ".pdf");
+                Process.Start("readme\\readme_" + AppLanguage.ActualLanguage + ".pdf");
             }
             catch
             {
