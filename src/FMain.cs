@@ -259,7 +259,7 @@ namespace TR1LastSecretFixer
             }
         }
 
-        private void btnExit_Click(object sender, EventArgs e)
+        private void tsmiFileExit_Click(object sender, EventArgs e)
         {
         // Close program only.
             Close();
@@ -685,7 +685,7 @@ namespace TR1LastSecretFixer
             this.tsmiFileExit.Size = new System.Drawing.Size(103, 22);
             this.tsmiFileExit.Tag = "E&xit";
             this.tsmiFileExit.Text = "E&xit";
-            this.tsmiFileExit.Click += new System.EventHandler(this.btnExit_Click);
+            this.tsmiFileExit.Click += new System.EventHandler(this.tsmiFileExit_Click);
             // 
             // tsmiFileLanguages
             // 
